@@ -605,7 +605,11 @@ namespace VM2_GUI
             // 
             this.VMUPort.BaudRate = 921600;
             this.VMUPort.ReadTimeout = 5000;
-            this.VMUPort.ReceivedBytesThreshold = 4;
+            // Mono does not implement this setter; .NET Framework keeps it.
+            if (System.Type.GetType("Mono.Runtime") == null)
+            {
+                this.VMUPort.ReceivedBytesThreshold = 4;
+            }
             // 
             // CopyrightLabel
             // 

@@ -1,0 +1,22 @@
+namespace VM2_GUI
+{
+    using System;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Program class.
+    /// </summary>
+    internal static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
