@@ -1,0 +1,205 @@
+namespace VM2_GUI.Tests
+{
+    using System;
+    using System.Collections.Concurrent;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Runs the forms on one UI thread, clicks their controls and answers their modal windows.
+    /// </summary>
+    internal static class Ui
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (Action action in Work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>Runs a test body on the UI thread in a scratch working folder.</summary>
+        public static void Run(Action<string> body)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "vm2test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            Work.Add(() =>
+            {
+                try
+                {
+                    Environment.CurrentDirectory = folder;
+                    body(folder);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    form.Close();
+                    form.Dispose();
+                }
+
+                done.Set();
+            });
+            done.Wait();
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        /// <summary>Shows the main window as Program does, which runs its Load.</summary>
+        public static MainForm Start()
+        {
+            var form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        public static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, Any).SetValue(owner, value);
+        }
+
+        /// <summary>Pumps messages until the condition holds; fails after a generous deadline.</summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(90);
+            while (!condition())
+            {
+                if (DateTime.Now > deadline)
+                {
+                    throw new TimeoutException("The condition never held");
+                }
+
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Clicks the named control or menu item of the form, answering each modal window it opens
+        /// in order: "OK", "Cancel", "Yes", "No", or a file path for a file dialog. Returns what
+        /// each message box said.
+        /// </summary>
+        public static List<string> Click(Form form, string name, params string[] answers)
+        {
+            object target = Get<object>(form, name);
+            return Answer(() => target.GetType().GetMethod("OnClick", Any, null, new[] { typeof(EventArgs) }, null).Invoke(target, new object[] { EventArgs.Empty }), answers);
+        }
+
+        public static List<string> Answer(Action action, params string[] answers)
+        {
+            var said = new List<string>();
+            var seen = new HashSet<Form>();
+            var pending = new Queue<string>(answers);
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
+                {
+                    seen.Add(modal);
+                    string answer = pending.Count > 0 ? pending.Dequeue() : "Cancel";
+                    var text = modal.GetType().GetField("msgbox_text", Any);
+                    said.Add(text != null ? (string)text.GetValue(modal) : modal.Text);
+                    DialogResult result;
+                    if (Enum.TryParse(answer, out result))
+                    {
+                        modal.DialogResult = result;
+                    }
+                    else
+                    {
+                        ChooseFile(modal, answer);
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            catch (TargetInvocationException ex)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+
+            return said;
+        }
+
+        private static void ChooseFile(Form dialog, string path)
+        {
+            var controls = new List<Control>();
+            var next = new Stack<Control>(dialog.Controls.Cast<Control>());
+            while (next.Count > 0)
+            {
+                Control control = next.Pop();
+                controls.Add(control);
+                foreach (Control child in control.Controls)
+                {
+                    next.Push(child);
+                }
+            }
+
+            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && !(c.GetType().Name.StartsWith("Dir"))).Text = path;
+            controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+        }
+
+        [DllImport("libc")]
+        private static extern int dup(int fd);
+
+        [DllImport("libc")]
+        private static extern int dup2(int fd, int fd2);
+
+        /// <summary>Runs the action with this process's standard output, which the programs
+        /// it starts inherit, going to a file; returns what was written.</summary>
+        public static string CaptureOutput(Action action)
+        {
+            string file = Path.GetTempFileName();
+            int saved = dup(1);
+            using (var stream = new FileStream(file, FileMode.Create))
+            {
+                dup2((int)stream.SafeFileHandle.DangerousGetHandle(), 1);
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    dup2(saved, 1);
+                }
+            }
+
+            return File.ReadAllText(file);
+        }
+    }
+}
