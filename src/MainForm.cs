@@ -672,14 +672,15 @@ namespace VM2_GUI
                 string[] device = ScanForCH340().Split('-');
 
                 // ScanForCH340 already returns a bare name, so the split on '-' leaves it whole,
-                // and an empty result stays empty for the check below.
-                this.VMUPort.PortName = device[0];
-
-                if(string.Compare(this.VMUPort.PortName, "") == 0)
+                // and an empty result stays empty for the check below, which comes first because
+                // the PortName setter throws on an empty name.
+                if(string.Compare(device[0], "") == 0)
                 {
                     MessageBox.Show(this, "VM2 is not connected!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+
+                this.VMUPort.PortName = device[0];
 
                 // Bootloader name
                 string bootloader = "bootloader.exe";

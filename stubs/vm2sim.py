@@ -55,7 +55,8 @@ class Device:
         return data
 
     def write(self, data):
-        os.write(self.master, data)
+        while data:
+            data = data[os.write(self.master, data):]
 
     def line(self, text):
         self.write(text.encode('latin-1') + b'\n')
@@ -85,7 +86,10 @@ class Device:
             if self.read(1) != b'@':
                 continue
             self.buffer = b'@' + self.buffer
-            command = self.read(7).decode('latin-1')
+            # Memory commands have 6 bytes (a block number follows), the others 7.
+            command = self.read(6).decode('latin-1')
+            if not hasattr(self, 'cmd_' + command[1:]):
+                command += self.read(1).decode('latin-1')
             handler = getattr(self, 'cmd_' + command[1:], None)
             if self.args.stream or handler is None:
                 # Not a command: skip the '@' and look again from the next byte.

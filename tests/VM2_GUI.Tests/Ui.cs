@@ -110,8 +110,14 @@ namespace VM2_GUI.Tests
         /// </summary>
         public static List<string> Click(Form form, string name, params string[] answers)
         {
+            return Answer(() => Raise(form, name, "OnClick"), answers);
+        }
+
+        /// <summary>Raises an event of the named control, such as "OnDoubleClick".</summary>
+        public static void Raise(Form form, string name, string method)
+        {
             object target = Get<object>(form, name);
-            return Answer(() => target.GetType().GetMethod("OnClick", Any, null, new[] { typeof(EventArgs) }, null).Invoke(target, new object[] { EventArgs.Empty }), answers);
+            target.GetType().GetMethod(method, Any, null, new[] { typeof(EventArgs) }, null).Invoke(target, new object[] { EventArgs.Empty });
         }
 
         public static List<string> Answer(Action action, params string[] answers)
