@@ -20,6 +20,8 @@ namespace VM2_GUI.Tests
 
         private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
 
+        private static readonly HashSet<Form> Seen = new HashSet<Form>();
+
         static Ui()
         {
             var thread = new Thread(() =>
@@ -105,10 +107,11 @@ namespace VM2_GUI.Tests
 
         /// <summary>
         /// Clicks the named control or menu item of the form, answering each modal window it opens
-        /// in order: "OK", "Cancel", "Yes", "No", or a file path for a file dialog. Returns what
-        /// each message box said.
+        /// in order: "OK", "Cancel", "Yes", "No", a file path for a file dialog, or an
+        /// Action&lt;Form&gt; that works the window and after which it is closed. Returns what
+        /// each window said.
         /// </summary>
-        public static List<string> Click(Form form, string name, params string[] answers)
+        public static List<string> Click(Form form, string name, params object[] answers)
         {
             return Answer(() => Raise(form, name, "OnClick"), answers);
         }
@@ -120,28 +123,49 @@ namespace VM2_GUI.Tests
             target.GetType().GetMethod(method, Any, null, new[] { typeof(EventArgs) }, null).Invoke(target, new object[] { EventArgs.Empty });
         }
 
-        public static List<string> Answer(Action action, params string[] answers)
+        /// <summary>Types the text into the open label edit and presses Enter.</summary>
+        public static List<string> Type(Form form, string text, params object[] answers)
+        {
+            TextBox box = Controls(form).OfType<TextBox>().First(c => c.Visible && c.GetType().Name.Contains("LabelEditTextBox"));
+            box.Text = text;
+            return Answer(() => box.GetType().GetMethod("OnEditingFinished", Any).Invoke(box, new object[] { EventArgs.Empty }), answers);
+        }
+
+        public static List<string> Answer(Action action, params object[] answers)
         {
             var said = new List<string>();
-            var seen = new HashSet<Form>();
-            var pending = new Queue<string>(answers);
+            var pending = new Queue<object>(answers);
+            Exception error = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
+                foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !Seen.Contains(f)).ToList())
                 {
-                    seen.Add(modal);
-                    string answer = pending.Count > 0 ? pending.Dequeue() : "Cancel";
+                    Seen.Add(modal);
+                    object answer = pending.Count > 0 ? pending.Dequeue() : "Cancel";
                     var text = modal.GetType().GetField("msgbox_text", Any);
                     said.Add(text != null ? (string)text.GetValue(modal) : modal.Text);
                     DialogResult result;
-                    if (Enum.TryParse(answer, out result))
+                    if (answer is Action<Form>)
+                    {
+                        try
+                        {
+                            ((Action<Form>)answer)(modal);
+                        }
+                        catch (Exception ex)
+                        {
+                            error = ex;
+                        }
+
+                        modal.Close();
+                    }
+                    else if (Enum.TryParse((string)answer, out result))
                     {
                         modal.DialogResult = result;
                     }
                     else
                     {
-                        ChooseFile(modal, answer);
+                        ChooseFile(modal, (string)answer);
                     }
                 }
             };
@@ -152,32 +176,37 @@ namespace VM2_GUI.Tests
             }
             catch (TargetInvocationException ex)
             {
-                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                error = ex.InnerException;
             }
             finally
             {
                 timer.Dispose();
             }
 
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+
             return said;
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (Control child in Controls(control))
+                {
+                    yield return child;
+                }
+            }
         }
 
         private static void ChooseFile(Form dialog, string path)
         {
-            var controls = new List<Control>();
-            var next = new Stack<Control>(dialog.Controls.Cast<Control>());
-            while (next.Count > 0)
-            {
-                Control control = next.Pop();
-                controls.Add(control);
-                foreach (Control child in control.Controls)
-                {
-                    next.Push(child);
-                }
-            }
-
-            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && !(c.GetType().Name.StartsWith("Dir"))).Text = path;
-            controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && !c.GetType().Name.StartsWith("Dir")).Text = path;
+            Controls(dialog).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
         }
 
         [DllImport("libc")]
