@@ -123,10 +123,12 @@ namespace VM2_GUI.Tests
             target.GetType().GetMethod(method, Any, null, new[] { typeof(EventArgs) }, null).Invoke(target, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Types the text into the open label edit and presses Enter.</summary>
-        public static List<string> Type(Form form, string text, params object[] answers)
+        /// <summary>Types the text into the open label edit of the named tree or list view and
+        /// presses Enter.</summary>
+        public static List<string> Type(Form form, string editor, string text, params object[] answers)
         {
-            TextBox box = Controls(form).OfType<TextBox>().First(c => c.Visible && c.GetType().Name.Contains("LabelEditTextBox"));
+            object owner = Get<object>(form, editor);
+            TextBox box = Get<TextBox>(owner is ListView ? Get<object>(owner, "item_control") : owner, "edit_text_box");
             box.Text = text;
             return Answer(() => box.GetType().GetMethod("OnEditingFinished", Any).Invoke(box, new object[] { EventArgs.Empty }), answers);
         }
@@ -139,6 +141,8 @@ namespace VM2_GUI.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                // A file dialog shows the same form each time.
+                Seen.RemoveWhere(f => !f.Visible);
                 foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !Seen.Contains(f)).ToList())
                 {
                     Seen.Add(modal);
