@@ -52,7 +52,6 @@ namespace VM2_GUI
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "VM2 GUI";
-            this.Shown += new System.EventHandler(this.ScanningForm_Shown);
             this.ResumeLayout(false);
         }
 

@@ -1,6 +1,5 @@
 namespace VM2_GUI
 {
-    using System;
     using System.Windows.Forms;
 
     /// <summary>
@@ -14,12 +13,6 @@ namespace VM2_GUI
         public ScanningForm()
         {
             this.InitializeComponent();
-        }
-
-        private void ScanningForm_Shown(object sender, EventArgs e)
-        {
-            // The scan blocks the message loop, so the text is painted here, before it starts.
-            this.Refresh();
         }
     }
 }

@@ -1,7 +1,7 @@
 #!/bin/bash
-# Starts VM2 GUI from its own folder with the stand-ins it needs: the VM2 simulator (GUI-mode, or
-# --stream for Stream-only mode, or --none for no device) on /dev/ttyUSB5 with a scratch memory file
-# and uSD folder, the update server on 127.0.0.1:8000 (stubs/update with the built VM2_GUI.exe), the
+# Starts VM2 GUI from its own folder with the stand-ins it needs: the VM2 simulator on /dev/ttyUSB5
+# (GUI-mode; its options, such as --stream for Stream-only mode, are handed on; --none for no
+# device) with a scratch memory file and uSD folder, the update server on 127.0.0.1:8000 (stubs/update with the built VM2_GUI.exe), the
 # pty shim and the WMI captions. Uses the DISPLAY it is given.
 set -e
 cd "$(dirname "$0")/.."
@@ -14,9 +14,7 @@ scratch=${TMPDIR:-/tmp}/vm2-sim
 mkdir -p "$scratch"
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 if [ "$1" != "--none" ]; then
-    mode=""
-    [ "$1" = "--stream" ] && mode="--stream"
-    python3 stubs/vm2sim.py --port /dev/ttyUSB5 --memory "$scratch/memory.bin" --sd "$scratch/sd" --firmware "$scratch/firmware.vm2fw" $mode &
+    python3 stubs/vm2sim.py --port /dev/ttyUSB5 --memory "$scratch/memory.bin" --sd "$scratch/sd" --firmware "$scratch/firmware.vm2fw" "$@" &
     while [ ! -e /dev/ttyUSB5 ]; do sleep 0.1; done
     export VM2_PNP_CAPTIONS="USB-SERIAL CH340 (/dev/ttyUSB5)"
 fi

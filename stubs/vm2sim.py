@@ -5,7 +5,7 @@ The pty is linked as --port (a /dev/ttyUSB<n> name, which Mono's SerialPort.GetP
 The 128 KiB internal memory is kept in --memory and the uSD card is the folder --sd. In GUI-mode it
 answers every command VM2 GUI sends; with --stream it answers nothing and sends an ">LCD" frame each
 time its picture (a bar) moves; --bootloader starts it as if Mode was held at power-up. Firmware
-that the bootloader stand-in sends (a line with its length, then the bytes) is stored in
+that the bootloader stand-in sends (a line "FLASH <length>", then the bytes) is stored in
 --firmware, and the simulator then runs in GUI-mode.
 """
 import argparse
@@ -114,6 +114,8 @@ class Device:
             time.sleep(self.args.frame_interval)
 
     def flash(self):
+        # The bootloader skips what comes before the stand-in's "FLASH <length>" line.
+        self.read_until(b'FLASH ')
         size = self.read_until(b'\n').strip()
         if not size.isdigit():
             return

@@ -1,6 +1,6 @@
 // Stand-in for the bootloader that VM2 GUI embeds and runs to flash firmware:
-// PORT=<port> BAUD=<baud> <file> [NOPROMPT]. It opens the port at that speed, sends a line with the
-// file's length, then the file, and waits for the device's "OK" line. Exits 0 on success, 1 when
+// PORT=<port> BAUD=<baud> <file> [NOPROMPT]. It opens the port at that speed, sends a line
+// "FLASH <length>", then the file, and waits for the device's "OK" line. Exits 0 on success, 1 when
 // the arguments, the file, the port or the device's answer fail.
 using System;
 using System.IO;
@@ -26,7 +26,7 @@ internal static class Program
             {
                 serial.ReadTimeout = 10000;
                 serial.Open();
-                serial.Write(firmware.Length + "\n");
+                serial.Write("FLASH " + firmware.Length + "\n");
                 serial.Write(firmware, 0, firmware.Length);
                 if (serial.ReadLine() != "OK")
                 {
