@@ -178,8 +178,9 @@ namespace VM2_GUI.Tests
                     handler(port, null);
 
                     var frame = Ui.Get<byte[]>(form, "vmlcd");
-                    Ui.WaitFor(() => Ui.Get<PictureBox>(form, "LCD").Image != null);
-                    Application.DoEvents();
+                    int ticks = 0;
+                    Ui.Get<Timer>(form, "LCDTimer").Tick += (s, e) => ticks++;
+                    Ui.WaitFor(() => ticks >= 2);
                     var picture = (Bitmap)Ui.Get<PictureBox>(form, "LCD").Image;
                     int black = 0;
                     for (int row = 0; row < 32; row++)

@@ -24,6 +24,9 @@ namespace VM2_GUI.Tests
 
         static Ui()
         {
+            // Mono's file dialog opens the folder it last showed, which an earlier run may have
+            // left deleted; it then stops on an error box.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             var thread = new Thread(() =>
             {
                 foreach (Action action in Work.GetConsumingEnumerable())
