@@ -26,7 +26,11 @@ namespace VM2_GUI.Tests
         {
             // Mono's file dialog opens the folder it last showed, which an earlier run may have
             // left deleted; it then stops on an error box.
-            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
+            string config = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config");
+            if (File.Exists(config))
+            {
+                File.Delete(config);
+            }
             var thread = new Thread(() =>
             {
                 foreach (Action action in Work.GetConsumingEnumerable())
