@@ -178,9 +178,7 @@ namespace VM2_GUI.Tests
                     handler(port, null);
 
                     var frame = Ui.Get<byte[]>(form, "vmlcd");
-                    int ticks = 0;
-                    Ui.Get<Timer>(form, "LCDTimer").Tick += (s, e) => ticks++;
-                    Ui.WaitFor(() => ticks >= 2);
+                    Ui.WaitTwoTicks(form, "LCDTimer");
                     var picture = (Bitmap)Ui.Get<PictureBox>(form, "LCD").Image;
                     int black = 0;
                     for (int row = 0; row < 32; row++)

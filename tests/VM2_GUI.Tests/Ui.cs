@@ -112,6 +112,14 @@ namespace VM2_GUI.Tests
             }
         }
 
+        /// <summary>Pumps until the form's named timer has ticked twice more.</summary>
+        public static void WaitTwoTicks(Form form, string timer)
+        {
+            int ticks = 0;
+            Get<System.Windows.Forms.Timer>(form, timer).Tick += (s, e) => ticks++;
+            WaitFor(() => ticks >= 2);
+        }
+
         /// <summary>
         /// Clicks the named control or menu item of the form, answering each modal window it opens
         /// in order: "OK", "Cancel", "Yes", "No", a file path for a file dialog, or an

@@ -8,14 +8,6 @@ namespace VM2_GUI.Tests
 
     public class UpdateTests
     {
-        /// <summary>Pumps until the main window's one-second timer has ticked twice more.</summary>
-        private static void WaitTwoTicks(MainForm form)
-        {
-            int ticks = 0;
-            Ui.Get<Timer>(form, "TickTimer").Tick += (s, e) => ticks++;
-            Ui.WaitFor(() => ticks >= 2);
-        }
-
         [Fact]
         public void NewerSoftwareAndFirmwareShowTheirNotices()
         {
@@ -44,14 +36,14 @@ namespace VM2_GUI.Tests
                     {
                         MainForm form = Ui.Start();
                         Ui.WaitFor(() => server.Said("GET /version.txt"));
-                        WaitTwoTicks(form);
+                        Ui.WaitTwoTicks(form, "TickTimer");
                         Assert.False(Ui.Get<Panel>(form, "FWUpdatePanel").Visible);
                         Assert.False(Ui.Get<Label>(form, "SWNewVer").Visible);
                         form.Close();
                     }
 
                     MainForm alone = Ui.Start();
-                    WaitTwoTicks(alone);
+                    Ui.WaitTwoTicks(alone, "TickTimer");
                     Assert.False(Ui.Get<Panel>(alone, "FWUpdatePanel").Visible);
                     Assert.Equal("You are running the latest version of the VM2 GUI.", Ui.Click(alone, "SWUpdateButton", "OK")[0]);
                 }
