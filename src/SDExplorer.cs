@@ -185,7 +185,7 @@ namespace VM2_GUI
 
             try
             {
-                string new_path = FileTreeView.SelectedNode.FullPath.Replace(old_fold_rename, item);
+                string new_path = FileTreeView.SelectedNode.FullPath.Replace(FileTreeView.SelectedNode.Text, item);
                 VMUPort.Write("@SDRENM");
                 if (VMUPort.ReadLine().Contains("ACK"))
                 {

@@ -62,6 +62,9 @@ class Device:
         self.write(text.encode('latin-1') + b'\n')
 
     def sd_path(self, path):
+        # Paths on the card start at its root, '\\'.
+        if not path.startswith(b'\\'):
+            raise OSError('not a path from the root')
         parts = [p for p in path.decode('latin-1').split('\\') if p]
         if any(p in ('.', '..') or '/' in p for p in parts):
             raise OSError('bad path')
