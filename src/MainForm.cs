@@ -631,7 +631,7 @@ namespace VM2_GUI
                             // The port is closed so the external bootloader can open the same COM
                             // port. It is reopened once the process has exited.
                             this.VMUPort.Close();
-                            string args = "PORT=" + this.VMUPort.PortName + " BAUD=921600 " + this.OpenFwFile.FileName;
+                            string args = "PORT=" + this.VMUPort.PortName + " BAUD=921600 \"" + this.OpenFwFile.FileName + "\"";
                             Process.Start(filename, args).WaitForExit();
                             File.Delete(filename);
                             this.VMUPort.Open();

@@ -116,7 +116,8 @@ namespace VM2_GUI.Tests
                     File.WriteAllText(other, "firmware for another device");
                     Assert.Equal("Firmware does not match the connected VM2", Ui.Click(form, "FWUpdateButton", other)[1]);
 
-                    string mine = Path.Combine(folder, "VM2_0A1B2C3D.vm2fw");
+                    // A folder with a space in its name still hands the bootloader one path.
+                    string mine = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "new firmware")).FullName, "VM2_0A1B2C3D.vm2fw");
                     File.WriteAllText(mine, "firmware for this device");
                     Assert.Equal("Hold Mode button and press OK", Ui.Click(form, "FWUpdateButton", mine, "OK")[1]);
                     Assert.Equal("firmware for this device", File.ReadAllText(device.Firmware));
