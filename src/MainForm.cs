@@ -304,8 +304,11 @@ namespace VM2_GUI
         private void DeviceID_DoubleClick(object sender, EventArgs e)
         {
             // device_info only holds a device ID after a successful INFO exchange at load. Before
-            // that its entries are null.
-            Clipboard.SetText(this.device_info[3]);
+            // that its entries are null and there is nothing to copy.
+            if (this.device_info[3] != null)
+            {
+                Clipboard.SetText(this.device_info[3]);
+            }
         }
 
         private void FWDownloadButton_Click(object sender, EventArgs e)

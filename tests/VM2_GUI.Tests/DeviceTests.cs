@@ -154,6 +154,11 @@ namespace VM2_GUI.Tests
         {
             Ui.Run(folder =>
             {
+                // With no device there is no ID to copy, and nothing is thrown.
+                MainForm alone = Ui.Start();
+                Ui.Raise(alone, "DeviceID", "OnDoubleClick");
+                alone.Close();
+
                 using (Simulator.Start(folder))
                 {
                     MainForm form = Ui.Start();
