@@ -645,6 +645,11 @@ namespace VM2_GUI
                 {
                     MessageBox.Show(this, "VM2 not in GUI-mode!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                finally
+                {
+                    // A mismatch, a cancel or an error leaves the bootloader behind otherwise.
+                    File.Delete("bootloader.exe");
+                }
             }
         }
 

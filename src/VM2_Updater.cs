@@ -126,10 +126,13 @@ namespace VM2_GUI
             {
                 MessageBox.Show("VM2 not in GUI-mode!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
-            File.Delete(filename);
-            File.Delete(fwfile);
-            progress.Value = 0;
+            finally
+            {
+                // A cancel at the prompt leaves nothing behind either.
+                File.Delete(filename);
+                File.Delete(fwfile);
+                progress.Value = 0;
+            }
         }
 
         /// <summary>
