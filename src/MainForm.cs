@@ -206,18 +206,21 @@ namespace VM2_GUI
                 if (this.VMUPort.ReadByte() == '>' && this.VMUPort.ReadByte() == 'L' && this.VMUPort.ReadByte() == 'C' && this.VMUPort.ReadByte() == 'D')
                 {
                     // 192 bytes make one full frame (48 x 32 pixels at 1 bit each). This runs on
-                    // the serial port's worker thread and writes the buffer that LCDTimer_Tick
-                    // reads.
+                    // the serial port's worker thread, so the frame is read whole into its own
+                    // buffer before it takes the place of the one that LCDTimer_Tick reads.
+                    byte[] frame = new byte[192];
                     for (int i = 0; i < 192; i++)
                     {
-                        this.vmlcd[i] = (byte)this.VMUPort.ReadByte();
+                        frame[i] = (byte)this.VMUPort.ReadByte();
                     }
+
+                    this.vmlcd = frame;
                 }
             }
             catch
             {
-                // Timeouts and read errors are dropped, so a broken frame only leaves part of the
-                // previous screen in the buffer.
+                // Timeouts and read errors are dropped, so a broken frame leaves the previous
+                // screen in the buffer.
                 ;
             }
         }
@@ -266,12 +269,13 @@ namespace VM2_GUI
         {
             // Each row is 6 bytes, 48 pixels wide, and the most significant bit is the leftmost
             // pixel. For example, byte 7 draws row 1, columns 8 to 15, and its bit 7 lands on
-            // column 8.
+            // column 8. The frame is taken once, so a new one arriving meanwhile is not mixed in.
+            byte[] frame = this.vmlcd;
             for (int i = 0; i < 192; i++)
             {
                 for (int j = 7; j >= 0; j--)
                 {
-                    if (this.Bit_test(this.vmlcd[i], j))
+                    if (this.Bit_test(frame[i], j))
                     {
                         this.bmlcd.SetPixel((i % 6 * 8) + 7 - j, i / 6, Color.Black);
                     }
