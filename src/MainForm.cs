@@ -509,10 +509,12 @@ namespace VM2_GUI
                 this.VMUPort.Write("@HAND00");
                 if (this.VMUPort.ReadLine().Contains("ACK"))
                 {
-                    SDExplorer explorer = new SDExplorer();
-                    // The explorer uses this form's open port rather than opening its own.
-                    explorer.VMUPort = this.VMUPort;
-                    explorer.ShowDialog();
+                    using (SDExplorer explorer = new SDExplorer())
+                    {
+                        // The explorer uses this form's open port rather than opening its own.
+                        explorer.VMUPort = this.VMUPort;
+                        explorer.ShowDialog();
+                    }
                 }
             }
             catch (TimeoutException)
@@ -665,11 +667,12 @@ namespace VM2_GUI
         private void FactoryResetButton_Click(object sender, EventArgs e)
         {
             // Confirm factory reset
-            Instructions instructions = new Instructions();
-
-            if (instructions.ShowDialog(this) == DialogResult.Cancel)
+            using (Instructions instructions = new Instructions())
             {
-                return;
+                if (instructions.ShowDialog(this) == DialogResult.Cancel)
+                {
+                    return;
+                }
             }
 
             try
