@@ -59,14 +59,15 @@ namespace VM2_GUI
                             string[] res = data.Split('|');
                             // Each line reads name|size|date|flag. An entry counts as a dump only
                             // if its flag is "0" and its size, once spaces are trimmed, is exactly
-                            // 131072. Any other line is treated as a folder.
+                            // 131072. A line with any other flag is a folder; other files are
+                            // left out.
                             if (res[3] == "0" && res[1].Trim(' ') == "131072")
                             {
                                 var li = FileListView.Items.Add(res[0], res[0], 1);
                                 li.SubItems.Add("131072");
                                 li.SubItems.Add(res[2]);
                             }
-                            else
+                            else if (res[3] != "0")
                             {
                                 // Folders go into the tree only while the root is being listed, so
                                 // the tree stays one level deep. The existence check is needed
@@ -193,6 +194,8 @@ namespace VM2_GUI
                     VMUPort.Write(new_path + '\r');
                     if (VMUPort.ReadLine().Contains("NACK"))
                         throw new Exception("Rename failed!");
+                    // The renamed folder is the one shown, so later listings use its new path.
+                    path = new_path;
                 }
             }
             catch (TimeoutException terr)

@@ -57,6 +57,7 @@ namespace VM2_GUI.Tests
                     Directory.CreateDirectory(Path.Combine(device.Card, "SAVES"));
                     File.WriteAllBytes(Path.Combine(device.Card, "ZELDA.VMU"), Dump(0));
                     File.WriteAllBytes(Path.Combine(device.Card, "ALPHA.VMU"), Dump(0));
+                    File.WriteAllBytes(Path.Combine(device.Card, "README.TXT"), new byte[10]);
                     File.WriteAllBytes(Path.Combine(device.Card, "SAVES", "NOTES.TXT"), new byte[10]);
                     File.WriteAllBytes(Path.Combine(device.Card, "SAVES", "SONIC.VMU"), Dump(0));
                 },
@@ -95,6 +96,9 @@ namespace VM2_GUI.Tests
                 Ui.Click(explorer, "FolderRenameMenu");
                 Assert.Empty(Ui.Type(explorer, "FileTreeView", "GAMES"));
                 Assert.Equal(new[] { "GAMES", "NEW" }, Directory.GetDirectories(card).Select(Path.GetFileName).OrderBy(n => n));
+                File.WriteAllBytes(Path.Combine(card, "GAMES", "A.VMU"), Dump(1));
+                Ui.Click(explorer, "FileRefresh");
+                Assert.Equal(new[] { "A.VMU" }, Files(explorer));
 
                 Select(explorer, "NEW");
                 Assert.Equal("Are you sure you want to delete NEW?", Ui.Click(explorer, "FolderDeleteMenu", "Yes")[0]);
