@@ -68,9 +68,9 @@ namespace VM2_GUI
         {
             // Matches Plug and Play entries whose caption carries a COM port in brackets, so each
             // caption can be paired with a port name below.
-            using (var Name = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity WHERE Caption like '%(COM%'"))
+            using (var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity WHERE Caption like '%(COM%'"))
             {
-                var ports = Name.Get().Cast<ManagementBaseObject>().ToList().Select(p => p["Caption"].ToString());
+                var ports = searcher.Get().Cast<ManagementBaseObject>().ToList().Select(p => p["Caption"].ToString());
                 // Each entry reads "COMn - <caption>". The caption part is empty when no Plug and
                 // Play caption contains that port name.
                 var devices = SerialPort.GetPortNames().ToList().Select(n => n + " - " + ports.FirstOrDefault(s => s.Contains(n)));
@@ -125,9 +125,9 @@ namespace VM2_GUI
             Text = "VM2 GUI - " + Application.ProductVersion;
             this.CopyrightLabel.Text = "© " + DateTime.Now.Year + " Sample Works - Developed by Jane Doe";
 
-            ScanningForm f2 = new ScanningForm();
+            ScanningForm scanningForm = new ScanningForm();
 
-            f2.Show(this);
+            scanningForm.Show(this);
 
             try
             {
@@ -181,8 +181,8 @@ namespace VM2_GUI
                 }
             }
 
-            f2.Hide();
-            f2.Dispose();
+            scanningForm.Hide();
+            scanningForm.Dispose();
             // Runs after the scanning form is gone, whether or not a device was found.
             this.vM2_Updater.CheckForUpdates();
         }
