@@ -36,7 +36,7 @@ namespace VM2_GUI.Tests
         }
 
         [Fact]
-        public void StreamOnlyStartAndMemoryJobWarn()
+        public void StreamOnlyStartAndBackupWarn()
         {
             Ui.Run(folder =>
             {
