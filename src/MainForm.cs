@@ -604,10 +604,10 @@ namespace VM2_GUI
         {
             if (this.OpenFwFile.ShowDialog() == DialogResult.OK)
             {
+                string filename = "bootloader.exe";
                 try
                 {
                     // Extract bootloader executable
-                    string filename = "bootloader.exe";
                     File.Delete(filename);
                     File.WriteAllBytes(filename, Properties.Resources.ccsbootloader);
                     File.SetAttributes(filename, FileAttributes.Hidden);
@@ -642,7 +642,6 @@ namespace VM2_GUI
                             this.VMUPort.Close();
                             string args = "PORT=" + this.VMUPort.PortName + " BAUD=921600 \"" + this.OpenFwFile.FileName + "\"";
                             Process.Start(filename, args).WaitForExit();
-                            File.Delete(filename);
                             this.VMUPort.Open();
                         }
                     }
@@ -653,8 +652,8 @@ namespace VM2_GUI
                 }
                 finally
                 {
-                    // A mismatch, a cancel or an error leaves the bootloader behind otherwise.
-                    File.Delete("bootloader.exe");
+                    // The bootloader is removed after a flash, a mismatch, a cancel or an error.
+                    File.Delete(filename);
                 }
             }
         }
